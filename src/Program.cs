@@ -8,7 +8,7 @@ namespace XmlModifier
             if (args.Length == 2)
             {
                 XmlModifier xmlMod = new XmlModifier(args[0]);
-                xmlMod.modifyNodeAttr("Res", "root", args[1]);
+                System.Environment.ExitCode = xmlMod.modifyNodeAttr("Res", "root", args[1]);
             }
         }
     }

@@ -16,8 +16,8 @@ namespace XmlModifier
             {
                 if (File.Exists(file))
                 {
-                    _xmlFile = file;
                     _doc.Load(file);
+                    _xmlFile = file;
                 }
             }
             catch (System.Exception)
@@ -26,6 +26,10 @@ namespace XmlModifier
         }
         public int modifyNodeAttr(String nodeName, String attrName, String text)
         {
+            if (_xmlFile == null)
+            {
+                return 1;
+            }
             // The leading "//" matches ResImageMaker at any depth, and only the first match in
             // document order is changed.
             String xPath = "//ResImageMaker/" + nodeName;

@@ -21,9 +21,9 @@ printf '<ResImageMaker><Res other="1"/></ResImageMaker>' > "$t/3.xml"
 run "$t/3.xml" new
 check "Res without root is left as it was" [ "$(flat "$t/3.xml")" = '<ResImageMaker><Res other="1" /></ResImageMaker>' ]
 
-printf '<ResImageMaker><Res root="x">' > "$t/4.xml"
+printf '<ResImageMaker><Res root="x"/></ResImageMaker><extra/>' > "$t/4.xml"
 run "$t/4.xml" new; rc=$?
-check "malformed XML fails and is not overwritten" [ $rc -ne 0 -a "$(cat "$t/4.xml")" = '<ResImageMaker><Res root="x">' ]
+check "malformed XML fails and is not overwritten" [ $rc -ne 0 -a "$(cat "$t/4.xml")" = '<ResImageMaker><Res root="x"/></ResImageMaker><extra/>' ]
 
 echo "$pass passed, $fail failed"
 [ "$fail" -eq 0 ]
